@@ -72,6 +72,7 @@ public class AddCarToStage : MonoBehaviour {
     		CarControl car =(CarControl) tmp.GetComponentInChildren<CarControl>();
     		
     		this.gameObject.GetComponent<UniSwfControl>().car=car;
+    		FindObjectOfType<meta>().car=car;
     		// Car control and the turn limit start disabled, with UniSwfControl holding both
     		// references.
     		car.enabled=false;

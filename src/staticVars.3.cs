@@ -1,20 +1,7 @@
 using UnityEngine;
 
-/// <summary>
-/// This is a static holder for track data shared across the game. Both fields stay null until
-/// iniciaPista02 runs.
-/// </summary>
-public static class staticVars
+public static partial class staticVars
 {
-	/// <summary>
-	/// After iniciaPista02 runs, this holds the converted world-axis points, not the design values
-	/// written in the method.
-	/// </summary>
-	public static Vector3 [] pista01p;
-	/// <summary>
-	/// This is the spline built from pista01p. It is null until iniciaPista02 runs.
-	/// </summary>
-	public static GoSpline path;
 	
 	/// <summary>
 	/// This fills the points, converts them in place to world axes, then builds path from them.
