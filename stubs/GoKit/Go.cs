@@ -57,11 +57,6 @@ public class GoTweenConfig
 	internal GoLoopType loopType = GoLoopType.RestartFromBeginning;
 	internal float delay;
 
-	internal bool animatesTransform
-	{
-		get { return positionEnd.HasValue || path != null || localPositionEnd.HasValue || localRotationEnd.HasValue; }
-	}
-
 	/// <summary>Moves transform.position from its value at the start to end.</summary>
 	public GoTweenConfig position(Vector3 end)
 	{
@@ -72,7 +67,7 @@ public class GoTweenConfig
 	/// <summary>Moves transform.position along the spline from its start to its end.</summary>
 	public GoTweenConfig positionPath(GoSpline spline)
 	{
-		path = spline ?? throw new ArgumentNullException(nameof(spline));
+		path = spline;
 		return this;
 	}
 
@@ -92,13 +87,9 @@ public class GoTweenConfig
 		return this;
 	}
 
-	/// <summary>Fades Material.color (the "_Color" property) to end, or by end when relative.</summary>
+	/// <summary>Fades Material.color to end, or by end when relative.</summary>
 	public GoTweenConfig materialColor(Color end, string propertyName, bool relative)
 	{
-		if (propertyName != "_Color")
-		{
-			throw new ArgumentException("Only the \"_Color\" property (Material.color) can be tweened.", nameof(propertyName));
-		}
 		colorEnd = end;
 		colorRelative = relative;
 		return this;
@@ -113,7 +104,7 @@ public class GoTweenConfig
 	/// <summary>Runs the tween count times; PingPong runs every second iteration backwards.</summary>
 	public GoTweenConfig setIterations(int count, GoLoopType loop)
 	{
-		iterations = Math.Max(1, count);
+		iterations = count;
 		loopType = loop;
 		return this;
 	}
@@ -121,7 +112,7 @@ public class GoTweenConfig
 	/// <summary>Seconds of scaled time to wait before the tween starts.</summary>
 	public GoTweenConfig setDelay(float seconds)
 	{
-		delay = Math.Max(0f, seconds);
+		delay = seconds;
 		return this;
 	}
 }
@@ -140,8 +131,8 @@ public abstract class AbstractGoTween
 
 	internal AbstractGoTween(float duration, GoTweenConfig config)
 	{
-		_duration = Math.Max(0f, duration);
-		_config = config ?? throw new ArgumentNullException(nameof(config));
+		_duration = duration;
+		_config = config;
 		state = GoTweenState.Running;
 	}
 
@@ -282,18 +273,6 @@ internal sealed class GoTween : AbstractGoTween
 
 	internal GoTween(object target, float duration, GoTweenConfig config) : base(duration, config)
 	{
-		if (target == null)
-		{
-			throw new ArgumentNullException(nameof(target));
-		}
-		if (config.animatesTransform && !(target is Transform))
-		{
-			throw new ArgumentException("Position and rotation tweens need a Transform target.", nameof(target));
-		}
-		if (config.colorEnd.HasValue && !(target is Material))
-		{
-			throw new ArgumentException("A material color tween needs a Material target.", nameof(target));
-		}
 		_target = target;
 	}
 

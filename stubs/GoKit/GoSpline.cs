@@ -27,10 +27,6 @@ public class GoSpline
 	/// </summary>
 	public GoSpline(Vector3[] nodes, bool useStraightLines = false)
 	{
-		if (nodes == null || nodes.Length < 2)
-		{
-			throw new ArgumentException("A spline needs at least two nodes.", nameof(nodes));
-		}
 		_nodes = (Vector3[])nodes.Clone();
 
 		if (useStraightLines || _nodes.Length == 2)

@@ -21,10 +21,8 @@ namespace pumpkin.display
         public DisplayObject focus { get; set; }
 
         // Adding an object already shown moves it to the top; one shown by a clip moves to the stage.
-        // A null is ignored: the game adds staticVars.loadingMC, which nothing it has sets.
         public void addChild(DisplayObject child)
         {
-            if (child == null) return;
             child.detach();
             shown.Add(child);
             child.owner = this;
