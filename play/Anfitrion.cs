@@ -174,8 +174,9 @@ public static class Anfitrion
 		if (fin != null)
 			partes.Add("end \"" + fin + "\" score " + Texto(stage, "score/texto"));
 		List<string> mostrado = new List<string>();
+		// A pass clip parked on its first frame shows nothing.
 		foreach (DisplayObject hijo in stage.children)
-			if (hijo.visible)
+			if (hijo.visible && !(hijo.name.StartsWith("mc_pass") && ((MovieClip)hijo).currentFrame == 1))
 				mostrado.Add(hijo.name);
 		partes.Add("showing " + string.Join(",", mostrado));
 		GameObject ad = GameObject.Find("AdObsadex");
