@@ -35,8 +35,9 @@ namespace pumpkin.display
         }
 
         // The stand-in's own, not uniSWF's: the host's mouse. It sends a MouseEvent of eventType to
-        // the clip of that instance name which is on this stage and visible with all its ancestors,
-        // looking at the topmost first, and says whether a clip got it.
+        // the clip of that instance name (or path of instance names, such as msg/faceb) which is on
+        // this stage and visible with all its ancestors, looking at the topmost first, and says
+        // whether a clip got it.
         public bool dispatch(string instanceName, string eventType)
         {
             for (int i = shown.Count - 1; i >= 0; i--)
@@ -67,7 +68,13 @@ namespace pumpkin.display
                 MovieClip found = Find(clip.shown[i], instanceName);
                 if (found != null) return found;
             }
-            return clip.name == instanceName ? clip : null;
+            DisplayObject o = clip;
+            string[] ruta = instanceName.Split('/');
+            for (int i = ruta.Length - 1; i >= 0; i--, o = o.parent)
+            {
+                if (o == null || o.name != ruta[i]) return null;
+            }
+            return clip;
         }
     }
 }
