@@ -5,8 +5,6 @@ namespace UnityEngine
 {
 	public struct Vector2
 	{
-		public float x, y;
-		public Vector2(float x, float y) { this.x = x; this.y = y; }
 	}
 
 	public struct Vector3
@@ -15,7 +13,6 @@ namespace UnityEngine
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
 		public static Vector3 zero => new Vector3(0, 0, 0);
-		public static Vector3 one => new Vector3(1, 1, 1);
 		public static Vector3 up => new Vector3(0, 1, 0);
 		public static Vector3 forward => new Vector3(0, 0, 1);
 		public static Vector3 right => new Vector3(1, 0, 0);
@@ -160,7 +157,6 @@ namespace UnityEngine
 
 	public struct Rect
 	{
-		public float x, y, width, height;
 	}
 
 	public static class Mathf
@@ -178,8 +174,6 @@ namespace UnityEngine
 		public static float Floor(float f) => (float)Math.Floor(f);
 		public static int FloorToInt(float f) => (int)Math.Floor(f);
 		public static int CeilToInt(float f) => (int)Math.Ceiling(f);
-		public static int RoundToInt(float f) => (int)Math.Round(f);
-		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
 	}
 
 	public static class Random

@@ -131,7 +131,6 @@ namespace UnityEngine
 		public Camera camera => gameObject.camera;
 		public Renderer renderer => gameObject.renderer;
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public T GetComponentInChildren<T>() where T : Component => gameObject.GetComponentInChildren<T>();
 
 		public T GetComponentInParent<T>() where T : Component
 		{

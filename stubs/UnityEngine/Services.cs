@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime;
 		public static float timeScale = 1f;
-		public static float time;
 	}
 
 	public static class Screen
@@ -93,7 +92,6 @@ namespace UnityEngine
 		readonly string url;
 
 		public bool isDone => true;
-		public string error { get; }
 		public string text => datos == null ? string.Empty : System.Text.Encoding.UTF8.GetString(datos);
 		public Texture2D texture => datos == null ? null : new Texture2D { name = url };
 
@@ -114,14 +112,14 @@ namespace UnityEngine
 					datos = cliente.GetByteArrayAsync(url).GetAwaiter().GetResult();
 				}
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				error = e.Message;
+				// Not found: no text and no texture, as for a failed request.
 			}
 		}
 	}
 
-	public enum KeyCode { P, LeftArrow, RightArrow, UpArrow, DownArrow }
+	public enum KeyCode { P, LeftArrow, RightArrow, DownArrow }
 
 	public static class Input
 	{
