@@ -45,8 +45,10 @@ public static class Anfitrion
 			case "down":
 			case "up":
 			case "click":
-				string tipo = partes[0] == "down" ? MouseEvent.MOUSE_DOWN : partes[0] == "up" ? MouseEvent.MOUSE_UP : MouseEvent.CLICK;
-				if (!Escenario().dispatch(arg, tipo))
+				// A click is a whole tap: press, release, then click, all to the clip pressed.
+				string[] tipos = partes[0] == "down" ? new[] { MouseEvent.MOUSE_DOWN } : partes[0] == "up" ? new[] { MouseEvent.MOUSE_UP }
+					: new[] { MouseEvent.MOUSE_DOWN, MouseEvent.MOUSE_UP, MouseEvent.CLICK };
+				if (!Escenario().dispatch(arg, tipos))
 					Console.WriteLine("nothing named " + arg + " on the screen");
 				Esperar(paso);
 				break;

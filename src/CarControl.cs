@@ -20,8 +20,11 @@ public class CarControl : MonoBehaviour {
 	private bool enCamaraLenta;
 	private int tipoCamara;
 	private Transform camara;
+	// iniciaVars makes the race's arrays anew: once they are not this car's, its race has been reset.
+	private float[] largosCarrera;
 	
 	void Start () {
+		largosCarrera = staticVars.largoPistas;
 		// Finds the point of the path where the car was placed.
 		float menor = float.MaxValue;
 		for (int i = 0; i <= 2000; i++) {
@@ -34,6 +37,9 @@ public class CarControl : MonoBehaviour {
 	}
 	
 	void Update () {
+		if (largosCarrera != staticVars.largoPistas) {
+			return;
+		}
 		staticVars.deltaTime = Time.deltaTime;
 		staticVars.maxVel = staticVars.velMax;
 		
@@ -145,10 +151,11 @@ public class CarControl : MonoBehaviour {
 	
 	/// <summary>
 	/// A live traffic car that the car runs into is bumped: on its left side (3), on its right side
-	/// (1) or from behind (0). Trigger zones (the finish line, the overtaking zone) are not cars.
+	/// (1) or from behind (0). Trigger zones (the finish line, the overtaking zone) are not cars, and a
+	/// car whose race has been reset bumps nothing.
 	/// </summary>
 	void OnTriggerEnter (Collider otro) {
-		if (otro.isTrigger) {
+		if (otro.isTrigger || largosCarrera != staticVars.largoPistas) {
 			return;
 		}
 		siguePath auto = otro.GetComponentInParent<siguePath>();

@@ -245,11 +245,26 @@ public class PantallaFinalTests : Juego
 		Assert.False(Clip<MovieClip>("topLeft") == null || Object.FindObjectOfType<CarControl>().ganaste);
 	}
 
+	// The old car, coasting in the frame of the reload, leaves the reset speed alone while the
+	// tutorial of a first play holds the new car back.
+	[Fact]
+	public void ReintentarTrasGanarEmpiezaParado()
+	{
+		CarControl car = Carrera();
+		staticVars.numPlays = 1;
+		Run("wait 1");
+		car.ganaste = true;
+		Run("wait 4", "click retryMC", "wait 2");
+		Assert.StartsWith("scene pista01 | speed 000 ", Estado());
+		Run("click nextb", "wait 8");
+		Assert.True(staticVars.velocidadAuto > 0);
+	}
+
 	[Fact]
 	public void ContinuarVuelveAlMenu()
 	{
 		Gana(5);
-		Run("down continueMC", "wait 2");
+		Run("click continueMC", "wait 2");
 		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.Equal(2, PlayerPrefs.GetInt("faseMenu"));
 	}
@@ -348,7 +363,9 @@ public class PausaTests : Juego
 	{
 		Carrera(2, 1);
 		staticVars.posCar = 3;
-		Run("down pauseb", "down restartb", "wait 0.1");
+		staticVars.numPlays = 1;
+		Run("wait 1", "click pauseb", "click restartb", "wait 0.1");
+		Assert.Equal(0f, staticVars.velocidadAuto);
 		Assert.Equal("pista02", Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(6, staticVars.posCar);

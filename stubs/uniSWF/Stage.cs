@@ -34,17 +34,17 @@ namespace pumpkin.display
             if (child != null && child.owner == this) child.detach();
         }
 
-        // The stand-in's own, not uniSWF's: the host's mouse. It sends a MouseEvent of eventType to
-        // the clip of that instance name (or path of instance names, such as msg/faceb) which is on
+        // The stand-in's own, not uniSWF's: the host's mouse. It sends a MouseEvent of each eventType,
+        // in order, to the clip of that instance name (or path of instance names, such as msg/faceb) which is on
         // this stage and visible with all its ancestors, looking at the topmost first, and says
         // whether a clip got it.
-        public bool dispatch(string instanceName, string eventType)
+        public bool dispatch(string instanceName, params string[] eventTypes)
         {
             for (int i = shown.Count - 1; i >= 0; i--)
             {
                 MovieClip clip = Find(shown[i], instanceName);
                 if (clip == null) continue;
-                clip.dispatch(new MouseEvent(eventType));
+                foreach (string eventType in eventTypes) clip.dispatch(new MouseEvent(eventType));
                 return true;
             }
             return false;
