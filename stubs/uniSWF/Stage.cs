@@ -35,9 +35,9 @@ namespace pumpkin.display
         }
 
         // The stand-in's own, not uniSWF's: the host's mouse. It sends a MouseEvent of each eventType,
-        // in order, to the clip of that instance name (or path of instance names, such as msg/faceb) which is on
-        // this stage and visible with all its ancestors, looking at the topmost first, and says
-        // whether a clip got it.
+        // in order, to the clip of that instance name (or path of instance names, such as
+        // msg/faceb) which is on this stage and visible with all its ancestors, looking at the
+        // topmost first, and says whether a clip got it.
         public bool dispatch(string instanceName, params string[] eventTypes)
         {
             for (int i = shown.Count - 1; i >= 0; i--)
