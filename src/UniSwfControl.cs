@@ -456,7 +456,7 @@ public class UniSwfControl : MonoBehaviour
 		if (realVelAux2 == 0) {
 			realVelAux2 = 1;
 		}
-		if (realVelAux <= 16) {
+		if (realVelAux2 <= 16) {
 			velMC.gotoAndStop (realVelAux2);
 			velMC2.gotoAndStop (1);
 		} else if (realVelAux > 0) {

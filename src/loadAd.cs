@@ -144,6 +144,11 @@ public class loadAd : MonoBehaviour {
 			
 				cameraAd = GameObject.Find("UICamera").GetComponent<Camera>();
 			}
+			else
+			{
+				// Each read of imageAux.texture makes a new texture, so the last banner's one is freed.
+				Destroy(adBoton.manager.material.mainTexture);
+			}
 			
 				adBoton.scale = scale;
 				// Keeps the banner flush with the right edge at the top.

@@ -41,8 +41,8 @@ public class meta : MonoBehaviour {
 					
 			vueltas++;
 			// Shows the lap being driven: after the start crossing vueltas is 0 and the label
-			// reads 1/N.
-			staticVars.lapMC.text = (vueltas+1)+"/"+ vueltasNecesarias;
+			// reads 1/N. The finishing crossing leaves it at N/N.
+			staticVars.lapMC.text = Mathf.Min(vueltas+1, vueltasNecesarias)+"/"+ vueltasNecesarias;
 			Debug.Log("las vueltas necesarias!! "+vueltas);	
 			if(vueltas == vueltasNecesarias)
 			{

@@ -177,9 +177,15 @@ public  class optionsContainer  {
 	}
 	
 	void tutoClick(CEvent e){		
-		// Listeners are added on every open, so repeated opens stack handlers on the same clip.
+		// The clip is kept for the whole options session, so the listeners of an earlier open
+		// are taken off before they are added again.
 		stage.addChild(tutorialMC);
 		tutorialMC.gotoAndStop(1);
+		tutorialMC.getChildByName<MovieClip>("nextb").removeEventListener(MouseEvent.CLICK, tutoNextClick);
+		tutorialMC.getChildByName<MovieClip>("moreb").removeEventListener(MouseEvent.CLICK, tutoMoreClick);
+		tutorialMC.getChildByName<MovieClip>("closeb").removeEventListener(MouseEvent.CLICK, tutoCloseClick);
+		tutorialMC.getChildByName<MovieClip>("izqb").removeEventListener(MouseEvent.CLICK, tutoIzqClick);
+		tutorialMC.getChildByName<MovieClip>("derb").removeEventListener(MouseEvent.CLICK, tutoDerClick);
 		tutorialMC.getChildByName<MovieClip>("nextb").addEventListener(MouseEvent.CLICK, tutoNextClick);
 		tutorialMC.getChildByName<MovieClip>("nextb").visible = false;
 		tutorialMC.getChildByName<MovieClip>("moreb").addEventListener(MouseEvent.CLICK, tutoMoreClick);
@@ -261,11 +267,11 @@ public  class optionsContainer  {
 	}
 
 	void mataOpciones(){
-		closebMC.addEventListener(MouseEvent.MOUSE_DOWN, closeOptions);		
-		speedbMC.addEventListener(MouseEvent.MOUSE_DOWN, speed);				
-		controlbMC.addEventListener(MouseEvent.MOUSE_DOWN, control);		
-		mutebMC.addEventListener(MouseEvent.MOUSE_DOWN, mute);
-		moreoptbMC.addEventListener(MouseEvent.MOUSE_DOWN, moreGames);		
+		closebMC.removeEventListener(MouseEvent.MOUSE_DOWN, closeOptions);		
+		speedbMC.removeEventListener(MouseEvent.MOUSE_DOWN, speed);				
+		controlbMC.removeEventListener(MouseEvent.MOUSE_DOWN, control);		
+		mutebMC.removeEventListener(MouseEvent.MOUSE_DOWN, mute);
+		moreoptbMC.removeEventListener(MouseEvent.MOUSE_DOWN, moreGames);		
 		stage.removeChild(centerOptMC);		
 		stage.removeChild(topRightOptMC);
 		stage.removeChild(botLeftOptMC);

@@ -760,7 +760,9 @@ public float factorRotacion = 6f;
 		
 		_tweenCambio = Go.to(carroseriaPivote, tiempoCarril, new GoTweenConfig().localPosition(targetFin, false).setEaseType(GoEaseType.Linear));
 		
-		enCambioCarril = false;
+		_tweenCambio.setOnCompleteHandler( (c) =>{
+			finCambioCarril();
+		});
 	}
 	
 	

@@ -168,7 +168,7 @@ public class VueltasTests : Juego
 		Assert.False(car.ganaste);
 		staticVars.porcentajeActual = 0.995f;
 		Run("wait 2");
-		Assert.Equal("3/2", staticVars.lapMC.text);
+		Assert.Equal("2/2", staticVars.lapMC.text);
 		Assert.True(car.ganaste);
 		Assert.True(GameObject.Find("camaraEnd").camera.enabled);
 		Assert.False(GameObject.Find("Camara Car").camera.enabled || GameObject.Find("Camara Ambiente").camera.enabled);

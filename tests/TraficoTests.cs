@@ -35,12 +35,20 @@ public class TraficoTests : Juego
 		staticVars.carrilAutos[0] = 1;
 		Fija(Auto("trafico1"), "porcentaje", Porcentaje(rival) + 0.001f);
 		staticVars.carrilAutos[1] = 1;
-		Run("wait 1");
+		Frames(2f / 30f);
 		Assert.Equal(1f, Mathf.Abs(rival.carril - 1));
+		// While it slides, a car ahead in its new lane neither turns it again nor slows it.
+		int carril = rival.carril;
+		float velReal = Campo<float>(rival, "velReal");
+		Fija(Auto("trafico2"), "porcentaje", Porcentaje(rival) + 0.003f);
+		staticVars.carrilAutos[2] = carril;
+		Frames(5f / 30f);
+		Assert.Equal((carril, velReal), (rival.carril, Campo<float>(rival, "velReal")));
+		Fija(Auto("trafico2"), "porcentaje", 0.5f);
+		Run("wait 1");
 		Assert.Equal(new[] { -8.549326f, 2.57067f }[rival.carril / 2], rival.carroseriaPivote.localPosition.x);
 
 		// Blocked ahead and on both sides: it halves its speed until the way is clear.
-		float velReal = Campo<float>(rival, "velReal");
 		for (int i = 1; i <= 3; i++)
 		{
 			Fija(Auto("trafico" + i), "porcentaje", Porcentaje(rival) + 0.003f);
