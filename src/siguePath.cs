@@ -423,7 +423,8 @@ public float factorRotacion = 6f;
 	
 	/// <summary>
 	/// Returns the id of a slower, living car slightly ahead in the same lane. It returns -2 in a
-	/// barrier zone, so the barrier counts as a blocker, and -1 when the way is clear.
+	/// barrier zone outside a lane change, so the barrier counts as a blocker, and -1 when the way
+	/// is clear.
 	/// </summary>
 	private int BuscaAutoAdelante()
 	{
@@ -435,7 +436,7 @@ public float factorRotacion = 6f;
 				return i;
 			}
 		}
-		if(enZonaBarrera)
+		if(enZonaBarrera && !enCambioCarril)
 		{
 			return -2;
 		}

@@ -61,6 +61,17 @@ public class TraficoTests : Juego
 		Frames(2f / 30f);
 		Assert.Equal(velReal, Campo<float>(rival, "velReal"));
 
+		// A barrier zone blocks the way ahead: it turns once, then neither turns nor slows while it slides.
+		rival.carril = 1;
+		staticVars.carrilAutos[0] = 1;
+		rival.enZonaBarrera = true;
+		Frames(1f / 30f);
+		Assert.Equal(1f, Mathf.Abs(rival.carril - 1));
+		carril = rival.carril;
+		Frames(5f / 30f);
+		rival.enZonaBarrera = false;
+		Assert.Equal((carril, velReal), (rival.carril, Campo<float>(rival, "velReal")));
+
 		Fija(rival, "porcentaje", 0.9999f);
 		Frames(2f / 30f);
 		Assert.Equal(-2, Campo<int>(rival, "enMuerte"));
