@@ -4,7 +4,7 @@ using pumpkin.text;
 using UnityEngine;
 using Xunit;
 
-// Job 1: a level and a car place the car on that level's track and hand it to the HUD and the finish line.
+// A level and a car place the car on that level's track and hand it to the HUD and the finish line.
 public class SalidaTests : Juego
 {
 	[Theory]
@@ -47,7 +47,7 @@ public class SalidaTests : Juego
 	}
 }
 
-// Job 2: the intro phases run to the ready clip's end; a first play opens the tutorial first.
+// The intro phases run to the ready clip's end; a first play opens the tutorial first.
 public class CuentaAtrasTests : Juego
 {
 	[Fact]
@@ -89,7 +89,7 @@ public class CuentaAtrasTests : Juego
 	}
 }
 
-// Job 3: pads and keys steer and brake; the car drives the track on the road; the HUD shows it.
+// Pads and keys steer and brake; the car drives the track on the road; the HUD shows it.
 public class ConduccionTests : Juego
 {
 	float Desplazamiento(CarControl car) => Campo<float>(car, "desplazamiento");
@@ -153,7 +153,7 @@ public class ConduccionTests : Juego
 	}
 }
 
-// Job 4: each crossing of the line counts a lap; the last one wins.
+// Each crossing of the line counts a lap; the last one wins.
 public class VueltasTests : Juego
 {
 	[Fact]
@@ -181,7 +181,7 @@ public class VueltasTests : Juego
 	}
 }
 
-// Job 5: the end screen's stars, saved results, coins, the lost screen, retry and continue.
+// The end screen's stars, saved results, coins, the lost screen, retry and continue.
 public class PantallaFinalTests : Juego
 {
 	MovieClip Estrellas() => Clip<MovieClip>("stars");
@@ -270,7 +270,7 @@ public class PantallaFinalTests : Juego
 	}
 }
 
-// Job 6: overtaking the rival, the pass animations, the position label and being overtaken back.
+// Overtaking the rival, the pass animations, the position label and being overtaken back.
 public class AdelantamientoTests : Juego
 {
 	// Onto the rival (0) or clear ahead of it.
@@ -318,7 +318,7 @@ public class AdelantamientoTests : Juego
 	}
 }
 
-// Job 8: pause and options in a race.
+// Pause and options in a race.
 public class PausaTests : Juego
 {
 	[Fact]
@@ -374,7 +374,7 @@ public class PausaTests : Juego
 	}
 }
 
-// Job 9: the options from the menu.
+// The options from the menu.
 public class OpcionesMenuTests : Juego
 {
 	[Fact]
@@ -396,7 +396,7 @@ public class OpcionesMenuTests : Juego
 	}
 }
 
-// Job 17: the race state reset.
+// The race state reset.
 public class ReinicioTests
 {
 	[Fact]
@@ -421,7 +421,7 @@ public class ReinicioTests
 	}
 }
 
-// Job 18: adding time after a loss lets the car drive on.
+// Adding time after a loss lets the car drive on.
 public class TiempoExtraTests : Juego
 {
 	[Fact]

@@ -7,7 +7,7 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-// Job 10: the ad banner (loadAd), from the list in WWW_FOLDER.
+// The ad banner (loadAd), from the list in WWW_FOLDER.
 public class AdBannerTests : Juego, IDisposable
 {
 	readonly string web = Path.Combine(Path.GetTempPath(), "web-" + Guid.NewGuid());
@@ -114,7 +114,7 @@ public class AdBannerTests : Juego, IDisposable
 	}
 }
 
-// Job 11: interstitials, prepared at the race start and shown at the end screen when ready.
+// Interstitials, prepared at the race start and shown at the end screen when ready.
 public class InterstitialTests : Juego
 {
 	static void Listo(bool listo) =>
@@ -161,7 +161,7 @@ public class InterstitialTests : Juego
 	}
 }
 
-// Job 12: sharing from the end screen's faceb.
+// Sharing from the end screen's faceb.
 public class SharingTests : Juego
 {
 	static void Sesion(bool valida) =>
@@ -225,7 +225,7 @@ public class SharingTests : Juego
 	}
 }
 
-// Job 13: push notifications reach the handler, which logs with print (standard error).
+// Push notifications reach the handler, which logs with print (standard error).
 public class PushTests : Juego
 {
 	string Empuja(string mensaje)
@@ -260,7 +260,7 @@ public class PushTests : Juego
 	}
 }
 
-// Job 14: the race scene's camera helpers.
+// The race scene's camera helpers.
 public class CameraTests : Juego
 {
 	static float Angulo(Transform camara, Transform objetivo)
@@ -291,7 +291,7 @@ public class CameraTests : Juego
 	}
 }
 
-// Job 15: the car catalogue.
+// The car catalogue.
 public class CarCatalogueTests : Juego
 {
 	[Fact]
@@ -313,7 +313,7 @@ public class CarCatalogueTests : Juego
 	}
 }
 
-// Job 16: text padding and SubArray.
+// Text padding and SubArray.
 public class PaddingTests : Juego
 {
 	[Fact]
@@ -350,7 +350,7 @@ public class PaddingTests : Juego
 	}
 }
 
-// Job 19: wea's button.
+// Wea's button.
 public class WeaTests : Juego
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 7: the rival and the traffic cars (siguePath).
+// The rival and the traffic cars (siguePath).
 public class TraficoTests : Juego
 {
 	static siguePath Auto(string nombre) => GameObject.Find(nombre).GetComponent<siguePath>();
