@@ -69,7 +69,7 @@ public class AddCarToStage : MonoBehaviour {
 			    
     		}
     		
-    		CarControl car =(CarControl) tmp.GetComponentInChildren<CarControl>();
+    		CarControl car = tmp.GetComponentInChildren<CarControl>();
     		
     		this.gameObject.GetComponent<UniSwfControl>().car=car;
     		FindObjectOfType<meta>().car=car;
@@ -77,7 +77,7 @@ public class AddCarToStage : MonoBehaviour {
     		// references.
     		car.enabled=false;
     		
-    		limiteGiroAuto glimite=(limiteGiroAuto)tmp.GetComponentInChildren<limiteGiroAuto>();
+    		limiteGiroAuto glimite=tmp.GetComponentInChildren<limiteGiroAuto>();
     		this.gameObject.GetComponent<UniSwfControl>().limiteGiro=glimite;
     		glimite.enabled=false;
     		

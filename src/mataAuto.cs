@@ -29,7 +29,7 @@ public class mataAuto : MonoBehaviour {
 				pasado = true;
 				staticVars.score = staticVars.score + staticVars.pasarAutoRival;
 				// Random.Range with ints excludes the max, so the index is 0 or 1.
-				pass[(int)Mathf.Floor(UnityEngine.Random.Range(0,2))].Play();
+				pass[UnityEngine.Random.Range(0,2)].Play();
 				
 				string finalScore = staticVars.configScore(staticVars.score.ToString());
 				

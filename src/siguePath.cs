@@ -324,7 +324,7 @@ public float factorRotacion = 6f;
 		}
 		else
 		{
-			int numRnd = (int)Mathf.Floor(UnityEngine.Random.Range(0, 2));
+			int numRnd = UnityEngine.Random.Range(0, 2);
 			
 			float rot = 8; 
 			if(numRnd == 1)
@@ -367,7 +367,7 @@ public float factorRotacion = 6f;
 		carriles[3] = 7.969512f;
 		
 		// Random.Range with int arguments excludes the maximum, so the lane is 0 to 3.
-		carril = (int)Mathf.Floor(UnityEngine.Random.Range(0, 4));;
+		carril = UnityEngine.Random.Range(0, 4);
 		
 		
 
@@ -555,8 +555,7 @@ public float factorRotacion = 6f;
 					// The car stays frozen as state -2 until finVuelta sets it back to 0.
 					porcentaje = (porcentaje - 1 );
 					enMuerte = -2;
-					Vector3 targetFin = new Vector3();
-					targetFin = staticVars.path.getPointOnPath(porcentaje);
+					Vector3 targetFin = staticVars.path.getPointOnPath(porcentaje);
 					_tween = Go.to(auto, 0.4f, new GoTweenConfig().position(targetFin).setEaseType(GoEaseType.Linear));
 					
 					_tween.setOnCompleteHandler( (c) =>{
@@ -581,7 +580,7 @@ public float factorRotacion = 6f;
 					
 					// Tries a random side first, then the other side. The bounds checks keep the
 					// target lane within 0 to 3.
-					int numRnd =(int)Mathf.Floor(UnityEngine.Random.Range(0, 2));
+					int numRnd = UnityEngine.Random.Range(0, 2);
 					
 					int autoLado = -1;
 					string ladoLado = string.Empty;
