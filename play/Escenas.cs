@@ -52,7 +52,7 @@ public static class Escenas
 			new GameObject("PushNotifications").AddComponent<PushNotificationsAndroid>();
 			staticVars.iniAds();
 		}
-		new GameObject("wea").AddComponent<wea>();
+		new GameObject("muestraBotonAd").AddComponent<muestraBotonAd>();
 		Camara("camara2D");
 	}
 

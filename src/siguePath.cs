@@ -806,13 +806,13 @@ public float factorRotacion = 6f;
 			Debug.Log("entre aqui po!!");
 			// Faces the point 0.002/factorPista ahead. In state -1 it snaps there directly;
 			// otherwise it turns smoothly at factorRotacion.
-			Quaternion targetRotation4 = Quaternion.LookRotation(staticVars.path.getPointOnPath(porcentaje+(0.002f/factorPista)) - auto.position);
-			auto.rotation = targetRotation4;
+			Quaternion targetRotation = Quaternion.LookRotation(staticVars.path.getPointOnPath(porcentaje+(0.002f/factorPista)) - auto.position);
+			auto.rotation = targetRotation;
 		}
 		else
 		{
-			Quaternion targetRotation5 = Quaternion.LookRotation(staticVars.path.getPointOnPath(porcentaje+(0.002f/factorPista)) - auto.position);
-			auto.rotation = Quaternion.Slerp(auto.rotation, targetRotation5, staticVars.deltaTime*factorRotacion);
+			Quaternion targetRotation = Quaternion.LookRotation(staticVars.path.getPointOnPath(porcentaje+(0.002f/factorPista)) - auto.position);
+			auto.rotation = Quaternion.Slerp(auto.rotation, targetRotation, staticVars.deltaTime*factorRotacion);
 			
 		}
 		 }

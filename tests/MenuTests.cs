@@ -350,14 +350,14 @@ public class PaddingTests : Juego
 	}
 }
 
-// Wea's button.
-public class WeaTests : Juego
+// The ad button that muestraBotonAd shows.
+public class MuestraBotonAdTests : Juego
 {
 	[Fact]
 	public void ButtonFiftyPixelsInFromTopRight()
 	{
 		Run("wait 0.1");
-		UIButton boton = Campo<UIButton>(UnityEngine.Object.FindObjectOfType<wea>(), "chosenColor");
+		UIButton boton = Campo<UIButton>(UnityEngine.Object.FindObjectOfType<muestraBotonAd>(), "botonAd");
 		Assert.Equal(new Vector3(Screen.width - 50 - boton.width, 50, 0), boton.position);
 	}
 }
